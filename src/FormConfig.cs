@@ -27,7 +27,7 @@ namespace frontend
         private void btnShowLog_Click(object sender, EventArgs e)
         {
             // Opens the log with the default handler for its file type.
-            Process.Start(CBShared.TraceLog.TraceFileName);
+            FormUtil.Open(CBShared.TraceLog.TraceFileName);
         }
     }
 }

@@ -6,6 +6,9 @@ namespace frontend
 {
     public class dllmain
     {
+        // Once, before the first line.
+        static dllmain() => CBShared.TraceLog.Register();
+
         /// <summary>
         /// Construction blocks until the sign-in window closes, because Application.Run runs its
         /// message loop here.
