@@ -61,6 +61,7 @@ public class Tests
         });
         server.ErrorDataReceived += (s, e) => logged++;
         server.BeginErrorReadLine();
+        AppDomain.CurrentDomain.DomainUnload += (s, e) => server.Kill();
         SpinWait.SpinUntil(() => logged > 0, 10000);
 
         // Each tick gives the newest window to the next step.
@@ -97,7 +98,6 @@ public class Tests
         Assert.True(host.Join(30000), "dllmain did not return");
         SpinWait.SpinUntil(() => logged == 3, 5000);
         Assert.Equal(3, logged);
-        server.Kill();
         Assert.Null(error);
         Assert.Empty(steps);
         SpinWait.SpinUntil(() => File.Exists(bin + "/browser.txt"), 5000);
