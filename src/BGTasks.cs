@@ -1,12 +1,10 @@
 using CBShared;
-using DynaJson;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
 
 namespace frontend
 {
@@ -38,7 +36,7 @@ namespace frontend
             var macs = gateways.Select(ip =>
             {
                 // SendARP takes only IPv4 addresses, so IPv6 gateways are left out of FP2.
-                if (ip.AddressFamily != System.Net.Sockets.AddressFamily.InterNetwork)
+                if (ip.AddressFamily != AddressFamily.InterNetwork)
                     return null;
                 byte[] macAddr = new byte[6];
                 uint macAddrLen = (uint)macAddr.Length;
