@@ -50,7 +50,7 @@ namespace frontend
                 return null;
             });
             macs = macs.Where(x => x != null);
-            ret.Add("FP2", macs.Select(x => x.ToString()).ToArray());
+            ret.Add("FP2", macs.ToArray());
 
 
             return ret;
