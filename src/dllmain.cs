@@ -20,7 +20,7 @@ namespace frontend
 
             Trace.WriteLine($"[DLL Start] Assembly:{Assembly.GetExecutingAssembly().GetName().FullName}", "INFO");
             Application.Run(new FormLogin());
-            Trace.WriteLine($"[DLL End  ]", "INFO");
+            Trace.WriteLine("[DLL End  ]", "INFO");
         }
     }
 }
